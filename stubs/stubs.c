@@ -1,0 +1,1 @@
+// Stand-ins for the native functions that Module calls and no Linux library offers.
