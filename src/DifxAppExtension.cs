@@ -57,12 +57,14 @@ internal unsafe partial class Module {
     
     /// Return Type: void
     ///p0: HRESULT->LONG->int
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void AfxThrowOleException(int p0) ;
     
     
     /// Return Type: void
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void AfxThrowMemoryException() ;
@@ -71,6 +73,7 @@ internal unsafe partial class Module {
     /// Return Type: DWORD->unsigned int
     ///p0: HINSTANCE->HINSTANCE__*
     ///p1: HRSRC->HRSRC__*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern uint SizeofResource(HINSTANCE__* p0, HRSRC__* p1) ;
@@ -78,6 +81,7 @@ internal unsafe partial class Module {
     
     /// Return Type: LPVOID->void*
     ///p0: HGLOBAL->HANDLE->void*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void* LockResource(void* p0) ;
@@ -86,6 +90,7 @@ internal unsafe partial class Module {
     /// Return Type: HGLOBAL->HANDLE->void*
     ///p0: HINSTANCE->HINSTANCE__*
     ///p1: HRSRC->HRSRC__*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void* LoadResource(HINSTANCE__* p0, HRSRC__* p1) ;
@@ -95,6 +100,7 @@ internal unsafe partial class Module {
     ///p0: HINSTANCE->HINSTANCE__*
     ///p1: LPCSTR->CHAR*
     ///p2: LPCSTR->CHAR*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern HRSRC__* FindResourceA(HINSTANCE__* p0, sbyte* p1, sbyte* p2) ;
@@ -102,6 +108,7 @@ internal unsafe partial class Module {
     
     /// Return Type: LONG->int
     ///p0: LONG*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern int InterlockedIncrement(int* p0) ;
@@ -109,6 +116,7 @@ internal unsafe partial class Module {
     
     /// Return Type: LONG->int
     ///p0: LONG*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern int InterlockedDecrement(int* p0) ;
@@ -116,12 +124,14 @@ internal unsafe partial class Module {
     
     /// Return Type: size_t->unsigned int
     ///p0: char*
+    [System.Runtime.InteropServices.DllImportAttribute("libc")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern uint strlen(sbyte* p0) ;
     
     
     /// Return Type: const _Ctypevec
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern _Ctypevec _Getctype() ;
@@ -140,6 +150,7 @@ internal unsafe partial class Module {
     
     /// Return Type: void
     ///p0: void*
+    [System.Runtime.InteropServices.DllImportAttribute("libc", EntryPoint = "free")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void delete(void* p0) ;
@@ -150,6 +161,7 @@ internal unsafe partial class Module {
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void CleanUp(void* p0) ;
+    [System.Runtime.InteropServices.DllImportAttribute("libc")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void free(void* p0) ;
@@ -157,6 +169,7 @@ internal unsafe partial class Module {
     
     /// Return Type: HINSTANCE->HINSTANCE__*
     ///p0: UINT->unsigned int
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern HINSTANCE__* AfxFindStringResourceHandle(uint p0) ;
@@ -172,6 +185,7 @@ internal unsafe partial class Module {
     ///p0: ios_base*
     ///p1: int
     ///p2: bool
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void IosBaseClear(std.ios_base* p0, int p1, bool p2) ;
@@ -193,6 +207,7 @@ internal unsafe partial class Module {
     ///p5: int
     ///p6: LPCSTR->CHAR*
     ///p7: LPBOOL->int*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern int WideCharToMultiByte(uint p0, uint p1, ushort* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7) ;
@@ -209,6 +224,7 @@ internal unsafe partial class Module {
     ///p0: void*
     ///p1: void*
     ///p2: size_t->unsigned int
+    [System.Runtime.InteropServices.DllImportAttribute("libc")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void* memmove(void* p0, void* p1, uint p2) ;
@@ -233,6 +249,7 @@ internal unsafe partial class Module {
     /// Return Type: int
     ///p0: int
     ///p1: const _Ctypevec*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern int _Tolower(int p0, _Ctypevec* p1) ;
@@ -241,6 +258,7 @@ internal unsafe partial class Module {
     /// Return Type: int
     ///p0: int
     ///p1: const _Ctypevec*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern int _Toupper(int p0, _Ctypevec* p1) ;
@@ -248,6 +266,7 @@ internal unsafe partial class Module {
     
     /// Return Type: void*
     ///p0: size_t->unsigned int
+    [System.Runtime.InteropServices.DllImportAttribute("libc", EntryPoint = "malloc")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void* @new(uint p0) ;
@@ -330,6 +349,7 @@ internal unsafe partial class Module {
     
     /// Return Type: HMODULE->HINSTANCE->HINSTANCE__*
     ///p0: LPCSTR->CHAR*
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern HINSTANCE__* GetModuleHandleA(sbyte* p0) ;
@@ -354,6 +374,7 @@ internal unsafe partial class Module {
     
     /// Return Type: void*
     ///p0: size_t->unsigned int
+    [System.Runtime.InteropServices.DllImportAttribute("libc")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void* malloc(uint p0) ;
@@ -363,6 +384,7 @@ internal unsafe partial class Module {
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void StringTidy(std._String_base* p0) ;
+    [System.Runtime.InteropServices.DllImportAttribute("stubs")]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern void StringRangeError(std._String_base* p0) ;
