@@ -661,4 +661,10 @@ public partial class CStringWrapper {
         System.GC.SuppressFinalize(this);
         typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
     }
+    
+    unsafe ~CStringWrapper() {
+        // Null afterwards, so a second run frees nothing.
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)_Chars);
+        _Chars = null;
+    }
 }
