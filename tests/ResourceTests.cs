@@ -1,0 +1,51 @@
+using Xunit;
+
+public unsafe class ResourceTests {
+    static HINSTANCE__* LoadScript() {
+        var path = new CStringWrapper(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "strings.rc"));
+        HINSTANCE__* module = Module.GetModuleHandleA(path.GetString());
+        path.__dtor();
+        Assert.True(module != null);
+        return module;
+    }
+    
+    static ATL.a EmptyCString() {
+        byte* data = (byte*)Module.malloc(17u);
+        *(int*)(data + 4) = 0;
+        *(int*)(data + 8) = 0;
+        *(int*)(data + 12) = 1;
+        data[16] = 0;
+        ATL.a str;
+        *(byte**)&str = data + 16;
+        return str;
+    }
+    
+    static string Text(ATL.a* str) {
+        sbyte* chars = Module.GetString((ATL.o*)str);
+        return new string(chars, 0, *(int*)((byte*)chars - 12), System.Text.Encoding.UTF8);
+    }
+    
+    [Fact]
+    public void LoadStringReadsTheModulesTable() {
+        LoadScript();
+        ATL.a str = EmptyCString();
+        Assert.Equal(1, Module.LoadString(&str, 37u));
+        Assert.Equal("Thirty-seven", Text(&str));
+        Assert.Equal(1, Module.LoadString(&str, 100u));
+        Assert.Equal("In block seven", Text(&str));
+        Assert.Equal(1, Module.LoadString(&str, 38u));
+        Assert.Equal("Grüße, ☃", Text(&str));
+    }
+    
+    [Fact]
+    public void MissingStringsGiveNothing() {
+        HINSTANCE__* module = LoadScript();
+        ATL.a str = EmptyCString();
+        Assert.Equal(1, Module.LoadString(&str, 37u));
+        Assert.Equal(0, Module.LoadString(&str, 39u));
+        Assert.Equal("Thirty-seven", Text(&str));
+        Assert.True(Module.FindStringResourceImage(module, 500u) == null);
+        Assert.True(Module.FindStringResourceImage(module, 40u) == null);
+        Assert.True(Module.FindStringResourceImage(module, 39u) == null);
+    }
+}
