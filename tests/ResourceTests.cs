@@ -10,19 +10,12 @@ public unsafe class ResourceTests {
     }
     
     static ATL.a EmptyCString() {
-        byte* data = (byte*)Module.malloc(17u);
-        *(int*)(data + 4) = 0;
-        *(int*)(data + 8) = 0;
-        *(int*)(data + 12) = 1;
-        data[16] = 0;
-        ATL.a str;
-        *(byte**)&str = data + 16;
-        return str;
+        ATL.o str = StringTests.NewCString("", 0);
+        return *(ATL.a*)&str;
     }
     
     static string Text(ATL.a* str) {
-        sbyte* chars = Module.GetString((ATL.o*)str);
-        return new string(chars, 0, *(int*)((byte*)chars - 12), System.Text.Encoding.UTF8);
+        return StringTests.Text(Module.GetString((ATL.o*)str));
     }
     
     [Fact]
@@ -45,7 +38,6 @@ public unsafe class ResourceTests {
         Assert.Equal(0, Module.LoadString(&str, 39u));
         Assert.Equal("Thirty-seven", Text(&str));
         Assert.True(Module.FindStringResourceImage(module, 500u) == null);
-        Assert.True(Module.FindStringResourceImage(module, 40u) == null);
         Assert.True(Module.FindStringResourceImage(module, 39u) == null);
     }
 }

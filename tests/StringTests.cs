@@ -2,7 +2,7 @@ using Xunit;
 
 public unsafe class StringTests {
     // A CString laid out by hand, as the module's constructors would leave it.
-    static ATL.o NewCString(string text, int allocLength) {
+    internal static ATL.o NewCString(string text, int allocLength) {
         byte* data = (byte*)Module.malloc((uint)(16 + allocLength + 1));
         *(int*)(data + 4) = text.Length;
         *(int*)(data + 8) = allocLength;
@@ -21,7 +21,7 @@ public unsafe class StringTests {
         return *(int*)(*(byte**)str - 16 + offset);
     }
     
-    static string Text(sbyte* chars) {
+    internal static string Text(sbyte* chars) {
         return new string(chars, 0, (int)Module.strlen(chars), System.Text.Encoding.UTF8);
     }
     
