@@ -449,10 +449,10 @@ internal unsafe partial class Module {
     /// -1 is the end-of-stream value. Otherwise the character is consumed and returned.
     /// </summary>
     public static int NextChar(std.r* buffer) {
-        if (eu(buffer) == -1) {
+        if (PeekChar(buffer) == -1) {
             return -1;
         }
-        return ex(buffer);
+        return ReadChar(buffer);
     }
     
     public static uint GetCategory(std.locale.facet** _Ppf) {
@@ -467,7 +467,7 @@ internal unsafe partial class Module {
             try {
                 // A failed allocation leaves the slot null instead of calling the constructor on
                 // null.
-                result = facet != null ? fj(facet, 0, false, 0u) : null;
+                result = facet != null ? CtypeConstruct(facet, 0, false, 0u) : null;
                 constructed = true;
             } finally {
                 if (!constructed) {
@@ -548,7 +548,7 @@ internal unsafe partial class Module {
         // Shared data is detached into a private copy before writing, so other strings holding the
         // same data do not see the change.
         if (*(int*)((byte*)data + 12) > 1) {
-            fu(str, nLength);
+            Fork(str, nLength);
         } else {
             int allocLength = *(int*)((byte*)data + 8);
             if (allocLength < nLength) {
@@ -566,7 +566,7 @@ internal unsafe partial class Module {
                 if (newLength < nLength) {
                     newLength = nLength;
                 }
-                ga(str, newLength);
+                Reallocate(str, newLength);
             }
         }
     }
@@ -579,7 +579,7 @@ internal unsafe partial class Module {
         if (instance == null) {
             return 0;
         }
-        return gd(str, instance, nID);
+        return LoadString(str, instance, nID);
     }
     
     public static ATL.ATLSTRINGRESOURCEIMAGE* FindStringResourceImage(HINSTANCE__* hInstance, uint id) {
@@ -591,7 +591,7 @@ internal unsafe partial class Module {
         if (resource == null) {
             return null;
         }
-        return gf(hInstance, resource, id);
+        return GetStringResourceImage(hInstance, resource, id);
     }
     
     /// <summary>
@@ -609,7 +609,7 @@ internal unsafe partial class Module {
         } else {
             length = (int)strlen(pszSrc);
         }
-        gj(str, pszSrc, length);
+        SetString(str, pszSrc, length);
     }
     
     public static sbyte* GetString(ATL.o* str) {
@@ -621,7 +621,7 @@ internal unsafe partial class Module {
         // The source header is found 16 bytes before its characters, and the new string points 16
         // bytes past the header that is returned.
         ATL.CStringData* data = (ATL.CStringData*)(*(byte**)strSrc - 16);
-        *(byte**)str = (byte*)go(data) + 16;
+        *(byte**)str = (byte*)StringDataAddRef(data) + 16;
         return str;
     }
     
@@ -631,7 +631,7 @@ internal unsafe partial class Module {
         *(int*)((byte*)str + 20) = 0;
         *((sbyte*)str + 4) = 0;
         // Starting at offset 0 with a count of uint.MaxValue copies all of _Right.
-        gs(str, _Right, 0u, uint.MaxValue);
+        StringAssign(str, _Right, 0u, uint.MaxValue);
         return str;
     }
 }

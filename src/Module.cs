@@ -5,7 +5,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// The next char of the get area as 0..255, left in place; -1 when the area is used up.
     /// </summary>
-    public static int eu(std.r* buffer) {
+    public static int PeekChar(std.r* buffer) {
         byte* next = *(byte**)buffer;
         if (next >= *(byte**)((byte*)buffer + 8)) {
             return -1;
@@ -14,10 +14,10 @@ internal unsafe partial class Module {
     }
     
     /// <summary>
-    /// Like eu, but the char is consumed.
+    /// Like PeekChar, but the char is consumed.
     /// </summary>
-    public static int ex(std.r* buffer) {
-        int ch = eu(buffer);
+    public static int ReadChar(std.r* buffer) {
+        int ch = PeekChar(buffer);
         if (ch != -1) {
             *(byte**)buffer += 1;
         }
@@ -25,7 +25,7 @@ internal unsafe partial class Module {
     }
     
     [System.Runtime.CompilerServices.SpecialNameAttribute()]
-    public static std.q* fj(std.q* facet, int _Table, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Deletetable, uint _Refs) {
+    public static std.q* CtypeConstruct(std.q* facet, int _Table, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Deletetable, uint _Refs) {
         *(uint*)((byte*)facet + 4) = _Refs;
         _Ctypevec* ctype = (_Ctypevec*)((byte*)facet + 8);
         *ctype = _Getctype();
@@ -41,7 +41,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Shares the data with one more string.
     /// </summary>
-    public static ATL.CStringData* go(ATL.CStringData* data) {
+    public static ATL.CStringData* StringDataAddRef(ATL.CStringData* data) {
         InterlockedIncrement((int*)((byte*)data + 12));
         return data;
     }
@@ -49,7 +49,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Gives str a private copy of its shared data, with room for nLength chars.
     /// </summary>
-    public static void fu(ATL.o* str, int nLength) {
+    public static void Fork(ATL.o* str, int nLength) {
         byte* old = *(byte**)str - 16;
         int length = *(int*)(old + 4);
         byte* data = (byte*)malloc((uint)(16 + nLength + 1));
@@ -70,7 +70,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Moves the unshared data of str to a block with room for nLength chars.
     /// </summary>
-    public static void ga(ATL.o* str, int nLength) {
+    public static void Reallocate(ATL.o* str, int nLength) {
         byte* old = *(byte**)str - 16;
         byte* data = (byte*)malloc((uint)(16 + nLength + 1));
         if (data == null) {
@@ -83,7 +83,7 @@ internal unsafe partial class Module {
         *(byte**)str = data + 16;
     }
     
-    public static void gj(ATL.o* str, sbyte* pszSrc, int nLength) {
+    public static void SetString(ATL.o* str, sbyte* pszSrc, int nLength) {
         sbyte* buffer = GetBuffer(str, nLength);
         memmove(buffer, pszSrc, (uint)nLength);
         *(int*)((byte*)buffer - 12) = nLength;
@@ -93,7 +93,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Returns 0 when the module has no such string, else 1 with the string loaded into str.
     /// </summary>
-    public static int gd(ATL.a* str, HINSTANCE__* hInstance, uint nID) {
+    public static int LoadString(ATL.a* str, HINSTANCE__* hInstance, uint nID) {
         ATL.ATLSTRINGRESOURCEIMAGE* image = FindStringResourceImage(hInstance, nID);
         if (image == null) {
             return 0;
@@ -112,7 +112,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// The entry for id in its block of 16; null when the block ends first or the entry is empty.
     /// </summary>
-    public static ATL.ATLSTRINGRESOURCEIMAGE* gf(HINSTANCE__* hInstance, HRSRC__* hResource, uint id) {
+    public static ATL.ATLSTRINGRESOURCEIMAGE* GetStringResourceImage(HINSTANCE__* hInstance, HRSRC__* hResource, uint id) {
         byte* image = (byte*)LockResource(LoadResource(hInstance, hResource));
         byte* end = image + SizeofResource(hInstance, hResource);
         // Each entry is its UTF-16 length followed by that many chars.
@@ -128,7 +128,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Assigns at most _Count chars of _Right, from _Roff on, to str.
     /// </summary>
-    public static std.ar* gs(std.ar* str, std.ar* _Right, uint _Roff, uint _Count) {
+    public static std.ar* StringAssign(std.ar* str, std.ar* _Right, uint _Roff, uint _Count) {
         uint size = *(uint*)((byte*)_Right + 20);
         if (size < _Roff) {
             StringRangeError((std._String_base*)_Right);
