@@ -6,7 +6,7 @@ internal static unsafe class Program {
         sbyte* chars = text.GetString();
         std.locale.facet* facet = null;
         Module.GetCategory(&facet);
-        Module.ToUpper((std.q*)facet, chars, chars + Module.strlen(chars));
+        Module.ToUpper((std.ctype*)facet, chars, chars + Module.strlen(chars));
         System.Console.WriteLine(new string(chars));
         Module.delete(facet);
         text.__dtor();

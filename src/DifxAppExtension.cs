@@ -420,7 +420,7 @@ internal unsafe partial class Module {
         AfxThrowOleException(hr);
     }
     
-    public static void SetState(std.p* ios, int _State, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except) {
+    public static void SetState(std.basic_ios* ios, int _State, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except) {
         // A zero _State leaves the stream unchanged and raises no exception.
         if (_State != 0) {
             // The new bits are ORed into the state already stored at offset 8, so earlier error
@@ -435,7 +435,7 @@ internal unsafe partial class Module {
         }
     }
     
-    public static void ClearState(std.p* ios, int _State, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except) {
+    public static void ClearState(std.basic_ios* ios, int _State, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except) {
         // Unlike SetState, this replaces the stored state with _State instead of merging into it,
         // apart from the forced bit 4.
         int state = _State;
@@ -448,7 +448,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// -1 is the end-of-stream value. Otherwise the character is consumed and returned.
     /// </summary>
-    public static int NextChar(std.r* buffer) {
+    public static int NextChar(std.basic_streambuf* buffer) {
         if (PeekChar(buffer) == -1) {
             return -1;
         }
@@ -459,11 +459,11 @@ internal unsafe partial class Module {
         // The facet is created only when the slot is empty. A null _Ppf, or one already filled,
         // just returns the category.
         if (_Ppf != null && *_Ppf == null) {
-            std.q* facet = (std.q*)@new(24u);
+            std.ctype* facet = (std.ctype*)@new(24u);
             // If construction throws, the finally block frees the raw 24-byte allocation so it
             // does not leak. Once construction succeeds, ownership passes to *_Ppf.
             bool constructed = false;
-            std.q* result;
+            std.ctype* result;
             try {
                 // A failed allocation leaves the slot null instead of calling the constructor on
                 // null.
@@ -479,7 +479,7 @@ internal unsafe partial class Module {
         return 2u;
     }
     
-    public static sbyte* ToLower(std.q* facet, sbyte* _First, sbyte* _Last) {
+    public static sbyte* ToLower(std.ctype* facet, sbyte* _First, sbyte* _Last) {
         // The ctype table is embedded at offset 8 inside the facet.
         _Ctypevec* ctype = (_Ctypevec*)((byte*)facet + 8);
         // This works in place over the half-open range [_First, _Last) and returns _Last. An empty
@@ -491,11 +491,11 @@ internal unsafe partial class Module {
         return _First;
     }
     
-    public static sbyte ToLower(std.q* facet, sbyte _Ch) {
+    public static sbyte ToLower(std.ctype* facet, sbyte _Ch) {
         return (sbyte)_Tolower((byte)_Ch, (_Ctypevec*)((byte*)facet + 8));
     }
     
-    public static sbyte* ToUpper(std.q* facet, sbyte* _First, sbyte* _Last) {
+    public static sbyte* ToUpper(std.ctype* facet, sbyte* _First, sbyte* _Last) {
         _Ctypevec* ctype = (_Ctypevec*)((byte*)facet + 8);
         // Works in place over [_First, _Last) and returns _Last, the same as ToLower.
         while (_First != _Last) {
@@ -505,25 +505,25 @@ internal unsafe partial class Module {
         return _First;
     }
     
-    public static sbyte ToUpper(std.q* facet, sbyte _Ch) {
+    public static sbyte ToUpper(std.ctype* facet, sbyte _Ch) {
         return (sbyte)_Toupper((byte)_Ch, (_Ctypevec*)((byte*)facet + 8));
     }
     
     /// <summary>
     /// Conversion between char and char is the identity.
     /// </summary>
-    public static sbyte Widen(std.q* facet, sbyte _Byte) {
+    public static sbyte Widen(std.ctype* facet, sbyte _Byte) {
         return _Byte;
     }
     
     /// <summary>
     /// _Default is ignored, because every char narrows to itself.
     /// </summary>
-    public static sbyte Narrow(std.q* facet, sbyte _Ch, sbyte _Default) {
+    public static sbyte Narrow(std.ctype* facet, sbyte _Ch, sbyte _Default) {
         return _Ch;
     }
     
-    public static sbyte* GetBuffer(ATL.o* str, int nLength) {
+    public static sbyte* GetBuffer(ATL.CSimpleStringT* str, int nLength) {
         ATL.CStringData* data = (ATL.CStringData*)(*(byte**)str - 16);
         // Reallocation is needed when the data is shared (reference count above 1, so 1 - count is
         // negative) or when the allocated length is below nLength. OR-ing the two differences
@@ -535,7 +535,7 @@ internal unsafe partial class Module {
         return *(sbyte**)str;
     }
     
-    public static void PrepareWrite(ATL.o* str, int nLength) {
+    public static void PrepareWrite(ATL.CSimpleStringT* str, int nLength) {
         // The CStringData header sits 16 bytes before the character pointer. Length is read from
         // offset 4, allocated length from offset 8 and the reference count from offset 12.
         ATL.CStringData* data = (ATL.CStringData*)(*(byte**)str - 16);
@@ -574,7 +574,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Returns 0 when no loaded module holds the string id.
     /// </summary>
-    public static int LoadString(ATL.a* str, uint nID) {
+    public static int LoadString(ATL.CStringT* str, uint nID) {
         HINSTANCE__* instance = AfxFindStringResourceHandle(nID);
         if (instance == null) {
             return 0;
@@ -601,7 +601,7 @@ internal unsafe partial class Module {
         return 3u;
     }
     
-    public static void SetString(ATL.o* str, sbyte* pszSrc) {
+    public static void SetString(ATL.CSimpleStringT* str, sbyte* pszSrc) {
         int length;
         // A null source is treated as an empty string of length 0.
         if (pszSrc == null) {
@@ -612,12 +612,12 @@ internal unsafe partial class Module {
         SetString(str, pszSrc, length);
     }
     
-    public static sbyte* GetString(ATL.o* str) {
+    public static sbyte* GetString(ATL.CSimpleStringT* str) {
         return *(sbyte**)str;
     }
     
     [System.Runtime.CompilerServices.SpecialNameAttribute()]
-    public static ATL.o* CopyConstruct(ATL.o* str, ATL.o* strSrc) {
+    public static ATL.CSimpleStringT* CopyConstruct(ATL.CSimpleStringT* str, ATL.CSimpleStringT* strSrc) {
         // The source header is found 16 bytes before its characters, and the new string points 16
         // bytes past the header that is returned.
         ATL.CStringData* data = (ATL.CStringData*)(*(byte**)strSrc - 16);
@@ -626,7 +626,7 @@ internal unsafe partial class Module {
     }
     
     [System.Runtime.CompilerServices.SpecialNameAttribute()]
-    public static std.ar* StringCopyConstruct(std.ar* str, std.ar* _Right) {
+    public static std.basic_string* StringCopyConstruct(std.basic_string* str, std.basic_string* _Right) {
         *(int*)((byte*)str + 24) = 15;
         *(int*)((byte*)str + 20) = 0;
         *((sbyte*)str + 4) = 0;

@@ -5,7 +5,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// The next char of the get area as 0..255, left in place; -1 when the area is used up.
     /// </summary>
-    public static int PeekChar(std.r* buffer) {
+    public static int PeekChar(std.basic_streambuf* buffer) {
         byte* next = *(byte**)buffer;
         if (next >= *(byte**)((byte*)buffer + 8)) {
             return -1;
@@ -16,7 +16,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Like PeekChar, but the char is consumed.
     /// </summary>
-    public static int ReadChar(std.r* buffer) {
+    public static int ReadChar(std.basic_streambuf* buffer) {
         int ch = PeekChar(buffer);
         if (ch != -1) {
             *(byte**)buffer += 1;
@@ -25,7 +25,7 @@ internal unsafe partial class Module {
     }
     
     [System.Runtime.CompilerServices.SpecialNameAttribute()]
-    public static std.q* CtypeConstruct(std.q* facet, int _Table, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Deletetable, uint _Refs) {
+    public static std.ctype* CtypeConstruct(std.ctype* facet, int _Table, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Deletetable, uint _Refs) {
         *(uint*)((byte*)facet + 4) = _Refs;
         _Ctypevec* ctype = (_Ctypevec*)((byte*)facet + 8);
         *ctype = _Getctype();
@@ -49,7 +49,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Gives str a private copy of its shared data, with room for nLength chars.
     /// </summary>
-    public static void Fork(ATL.o* str, int nLength) {
+    public static void Fork(ATL.CSimpleStringT* str, int nLength) {
         byte* old = *(byte**)str - 16;
         int length = *(int*)(old + 4);
         byte* data = (byte*)malloc((uint)(16 + nLength + 1));
@@ -70,7 +70,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Moves the unshared data of str to a block with room for nLength chars.
     /// </summary>
-    public static void Reallocate(ATL.o* str, int nLength) {
+    public static void Reallocate(ATL.CSimpleStringT* str, int nLength) {
         byte* old = *(byte**)str - 16;
         byte* data = (byte*)malloc((uint)(16 + nLength + 1));
         if (data == null) {
@@ -83,7 +83,7 @@ internal unsafe partial class Module {
         *(byte**)str = data + 16;
     }
     
-    public static void SetString(ATL.o* str, sbyte* pszSrc, int nLength) {
+    public static void SetString(ATL.CSimpleStringT* str, sbyte* pszSrc, int nLength) {
         sbyte* buffer = GetBuffer(str, nLength);
         memmove(buffer, pszSrc, (uint)nLength);
         *(int*)((byte*)buffer - 12) = nLength;
@@ -93,7 +93,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Returns 0 when the module has no such string, else 1 with the string loaded into str.
     /// </summary>
-    public static int LoadString(ATL.a* str, HINSTANCE__* hInstance, uint nID) {
+    public static int LoadString(ATL.CStringT* str, HINSTANCE__* hInstance, uint nID) {
         ATL.ATLSTRINGRESOURCEIMAGE* image = FindStringResourceImage(hInstance, nID);
         if (image == null) {
             return 0;
@@ -102,7 +102,7 @@ internal unsafe partial class Module {
         int wideLength = *(ushort*)image;
         // The first call only measures the converted string.
         int length = WideCharToMultiByte(GetConversionCodePage(), 0u, chars, wideLength, null, 0, null, null);
-        sbyte* buffer = GetBuffer((ATL.o*)str, length);
+        sbyte* buffer = GetBuffer((ATL.CSimpleStringT*)str, length);
         WideCharToMultiByte(GetConversionCodePage(), 0u, chars, wideLength, buffer, length, null, null);
         *(int*)((byte*)buffer - 12) = length;
         buffer[length] = 0;
@@ -128,7 +128,7 @@ internal unsafe partial class Module {
     /// <summary>
     /// Assigns at most _Count chars of _Right, from _Roff on, to str.
     /// </summary>
-    public static std.ar* StringAssign(std.ar* str, std.ar* _Right, uint _Roff, uint _Count) {
+    public static std.basic_string* StringAssign(std.basic_string* str, std.basic_string* _Right, uint _Roff, uint _Count) {
         uint size = *(uint*)((byte*)_Right + 20);
         if (size < _Roff) {
             StringRangeError((std._String_base*)_Right);

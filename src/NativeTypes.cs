@@ -4,28 +4,28 @@
 namespace std {
     /// basic_ios of char: the ios_base state @8, exception mask @12, stream buffer pointer @40.
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 48)]
-    public struct p {
+    public struct basic_ios {
     }
     
-    /// The first 40 bytes of std.p.
+    /// The first 40 bytes of std.basic_ios.
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 40)]
     public struct ios_base {
     }
     
     /// Stream buffer: the get area's next char pointer @0 and its end @8.
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
-    public struct r {
+    public struct basic_streambuf {
     }
     
     /// ctype of char: references @4, _Ctypevec @8.
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 24)]
-    public struct q {
+    public struct ctype {
     }
     
     /// std::string: @4 the chars while the capacity is below 16, else a pointer to them; size @20;
     /// capacity @24.
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 28)]
-    public struct ar {
+    public struct basic_string {
     }
     
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
@@ -56,12 +56,12 @@ namespace std {
 namespace ATL {
     /// CString: the character pointer @0, 16 bytes past its CStringData.
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public struct o {
+    public struct CSimpleStringT {
     }
     
-    /// CString, under the name that LoadString uses; the same layout as o.
+    /// The CString that LoadString fills; the same layout as CSimpleStringT.
     [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public struct a {
+    public struct CStringT {
     }
     
     /// @0 unused (blocks come from malloc, not a string manager), length @4, allocated length @8,

@@ -15,7 +15,7 @@ public unsafe class ErrorAndStreamTests {
     
     [Fact]
     public void SetStateMergesAndClearStateReplaces() {
-        var ios = new std.p();
+        var ios = new std.basic_ios();
         byte* p = (byte*)&ios;
         *(long*)(p + 40) = 1;
         Module.SetState(&ios, 1, false);
@@ -35,7 +35,7 @@ public unsafe class ErrorAndStreamTests {
     
     [Fact]
     public void SetStateThrowsForABitInTheExceptionMask() {
-        std.p* ios = (std.p*)Module.malloc(48u);
+        std.basic_ios* ios = (std.basic_ios*)Module.malloc(48u);
         *(long*)((byte*)ios + 40) = 1;
         *(int*)((byte*)ios + 8) = 0;
         *(int*)((byte*)ios + 12) = 2;
@@ -47,7 +47,7 @@ public unsafe class ErrorAndStreamTests {
     [Fact]
     public void NextCharReadsEachByteThenTheEnd() {
         byte* chars = stackalloc byte[] { (byte)'A', 0xFF, (byte)'b' };
-        var buffer = new std.r();
+        var buffer = new std.basic_streambuf();
         *(byte**)&buffer = chars;
         *(byte**)((byte*)&buffer + 8) = chars + 3;
         Assert.Equal(65, Module.NextChar(&buffer));

@@ -1,16 +1,16 @@
 using Xunit;
 
 public unsafe class FacetTests {
-    static std.q* NewFacet() {
+    static std.ctype* NewFacet() {
         std.locale.facet* slot = null;
         Assert.Equal(2u, Module.GetCategory(&slot));
         Assert.True(slot != null);
-        return (std.q*)slot;
+        return (std.ctype*)slot;
     }
     
     [Fact]
     public void GetCategoryFillsOnlyAnEmptySlot() {
-        std.q* facet = NewFacet();
+        std.ctype* facet = NewFacet();
         std.locale.facet* slot = (std.locale.facet*)facet;
         Assert.Equal(2u, Module.GetCategory(&slot));
         Assert.True(slot == (std.locale.facet*)facet);
@@ -20,7 +20,7 @@ public unsafe class FacetTests {
     
     [Fact]
     public void ConvertsCaseInPlace() {
-        std.q* facet = NewFacet();
+        std.ctype* facet = NewFacet();
         byte[] text = System.Text.Encoding.ASCII.GetBytes("Mixed Case 123!");
         fixed (byte* chars = text) {
             sbyte* first = (sbyte*)chars, last = first + text.Length;

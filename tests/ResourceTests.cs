@@ -9,19 +9,19 @@ public unsafe class ResourceTests {
         return module;
     }
     
-    static ATL.a EmptyCString() {
-        ATL.o str = StringTests.NewCString("", 0);
-        return *(ATL.a*)&str;
+    static ATL.CStringT EmptyCString() {
+        ATL.CSimpleStringT str = StringTests.NewCString("", 0);
+        return *(ATL.CStringT*)&str;
     }
     
-    static string Text(ATL.a* str) {
-        return StringTests.Text(Module.GetString((ATL.o*)str));
+    static string Text(ATL.CStringT* str) {
+        return StringTests.Text(Module.GetString((ATL.CSimpleStringT*)str));
     }
     
     [Fact]
     public void LoadStringReadsTheModulesTable() {
         LoadScript();
-        ATL.a str = EmptyCString();
+        ATL.CStringT str = EmptyCString();
         Assert.Equal(1, Module.LoadString(&str, 37u));
         Assert.Equal("Thirty-seven", Text(&str));
         Assert.Equal(1, Module.LoadString(&str, 100u));
@@ -33,7 +33,7 @@ public unsafe class ResourceTests {
     [Fact]
     public void MissingStringsGiveNothing() {
         HINSTANCE__* module = LoadScript();
-        ATL.a str = EmptyCString();
+        ATL.CStringT str = EmptyCString();
         Assert.Equal(1, Module.LoadString(&str, 37u));
         Assert.Equal(0, Module.LoadString(&str, 39u));
         Assert.Equal("Thirty-seven", Text(&str));

@@ -2,7 +2,7 @@ using Xunit;
 
 public unsafe class StringTests {
     // A CString laid out by hand, as the module's constructors would leave it.
-    internal static ATL.o NewCString(string text, int allocLength) {
+    internal static ATL.CSimpleStringT NewCString(string text, int allocLength) {
         byte* data = (byte*)Module.malloc((uint)(16 + allocLength + 1));
         *(int*)(data + 4) = text.Length;
         *(int*)(data + 8) = allocLength;
@@ -11,13 +11,13 @@ public unsafe class StringTests {
             data[16 + i] = (byte)text[i];
         }
         data[16 + text.Length] = 0;
-        ATL.o str;
+        ATL.CSimpleStringT str;
         *(byte**)&str = data + 16;
         return str;
     }
     
     // The CStringData field at offset: 4 length, 8 allocated length, 12 references.
-    static int Header(ATL.o* str, int offset) {
+    static int Header(ATL.CSimpleStringT* str, int offset) {
         return *(int*)(*(byte**)str - 16 + offset);
     }
     
@@ -27,7 +27,7 @@ public unsafe class StringTests {
     
     [Fact]
     public void SetStringThenGetString() {
-        ATL.o str = NewCString("", 0);
+        ATL.CSimpleStringT str = NewCString("", 0);
         fixed (byte* hello = System.Text.Encoding.ASCII.GetBytes("hello\0")) {
             Module.SetString(&str, (sbyte*)hello);
         }
@@ -40,8 +40,8 @@ public unsafe class StringTests {
     
     [Fact]
     public void CopyConstructSharesUntilAWriteForks() {
-        ATL.o str = NewCString("shared", 6);
-        ATL.o copy;
+        ATL.CSimpleStringT str = NewCString("shared", 6);
+        ATL.CSimpleStringT copy;
         Assert.True(Module.CopyConstruct(&copy, &str) == &copy);
         Assert.True(Module.GetString(&copy) == Module.GetString(&str));
         Assert.Equal(2, Header(&str, 12));
@@ -62,7 +62,7 @@ public unsafe class StringTests {
     [InlineData(2000, 2100, 3024)]
     [InlineData(10, 50, 50)]
     public void PrepareWriteGrowsByTheRule(int allocLength, int needed, int grown) {
-        ATL.o str = NewCString("kept", allocLength);
+        ATL.CSimpleStringT str = NewCString("kept", allocLength);
         Module.PrepareWrite(&str, needed);
         Assert.Equal(grown, Header(&str, 8));
         Assert.Equal(4, Header(&str, 4));
@@ -73,7 +73,7 @@ public unsafe class StringTests {
     public void StringCopyConstructCopiesShortLongAndEmpty() {
         foreach (string text in new[] { "short", "a string of forty chars, kept in a block", "" }) {
             byte[] chars = System.Text.Encoding.ASCII.GetBytes(text + "\0");
-            var right = new std.ar();
+            var right = new std.basic_string();
             byte* r = (byte*)&right;
             fixed (byte* block = chars) {
                 if (text.Length < 16) {
@@ -84,7 +84,7 @@ public unsafe class StringTests {
                     *(int*)(r + 24) = text.Length;
                 }
                 *(int*)(r + 20) = text.Length;
-                var str = new std.ar();
+                var str = new std.basic_string();
                 byte* s = (byte*)&str;
                 Assert.True(Module.StringCopyConstruct(&str, &right) == &str);
                 Assert.Equal(text.Length, *(int*)(s + 20));
