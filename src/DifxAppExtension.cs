@@ -471,7 +471,7 @@ internal unsafe partial class Module {
                 constructed = true;
             } finally {
                 if (!constructed) {
-                    delete((void*)facet);
+                    delete(facet);
                 }
             }
             *_Ppf = (std.locale.facet*)result;
@@ -641,11 +641,9 @@ public partial class CStringWrapper {
     unsafe private sbyte* _Chars;
     
     unsafe public CStringWrapper(string str) {
-        _Chars = null;
         // StringToHGlobalAnsi allocates unmanaged memory that must be released with
         // Marshal.FreeHGlobal. A null string yields IntPtr.Zero, so _Chars is then null.
-        System.IntPtr chars = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(str);
-        _Chars = (sbyte*)chars.ToPointer();
+        _Chars = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(str).ToPointer();
     }
     
     /// <summary>
